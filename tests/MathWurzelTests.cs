@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Text.RegularExpressions;
 
 public class MathWurzelTests
 {
@@ -29,8 +28,6 @@ public class MathWurzelTests
     return (output.Result, process.ExitCode);
   }
 
-  private static int Count(string output, string text) => Regex.Matches(output, Regex.Escape(text)).Count;
-
   [Fact]
   public void StartsAndClosesThroughTheMenu()
   {
@@ -56,8 +53,8 @@ public class MathWurzelTests
   {
     var (output, _) = Run("-4", "", "1" + new string('0', 40), "", "", "", "16", "3", "");
 
-    Assert.Equal(3, Count(output, "FEHLER! Aus der von Ihnen gewählten Zahl kann keine Wurzel gezogen werden."));
-    Assert.Equal(4, Count(output, Prompt));
+    Assert.Equal(3, output.Split("FEHLER! Aus der von Ihnen gewählten Zahl kann keine Wurzel gezogen werden.").Length - 1);
+    Assert.Equal(4, output.Split(Prompt).Length - 1);
   }
 
   [Fact]
@@ -75,9 +72,9 @@ public class MathWurzelTests
   {
     var (output, _) = Run("10", "1", "3", "", "1", "2", "4", "5", "", "2", "2", "4", "x", "");
 
-    Assert.Equal(2, Count(output, WrongInput));
-    Assert.Equal(2, Count(output, Menu));
-    Assert.Equal(3, Count(output, "Wollen Sie diese Werte beibehalten?"));
+    Assert.Equal(2, output.Split(WrongInput).Length - 1);
+    Assert.Equal(2, output.Split(Menu).Length - 1);
+    Assert.Equal(3, output.Split("Wollen Sie diese Werte beibehalten?").Length - 1);
     Assert.Contains("01   2.00000           4.00000            3.00000       9.00000", output);
   }
 
@@ -86,7 +83,7 @@ public class MathWurzelTests
   {
     var (output, _) = Run("123456789012", "1", "1", "x", "");
 
-    Assert.Equal(2, Count(output, "ABBRUCH! Ihre Zahl war zu groß!"));
+    Assert.Equal(2, output.Split("ABBRUCH! Ihre Zahl war zu groß!").Length - 1);
   }
 
   [Fact]
@@ -94,9 +91,9 @@ public class MathWurzelTests
   {
     var (output, _) = Run("16", "5", "", "2", "16", "3", "");
 
-    Assert.Equal(1, Count(output, WrongInput));
-    Assert.Equal(3, Count(output, Menu));
-    Assert.Equal(2, Count(output, Prompt));
+    Assert.Equal(1, output.Split(WrongInput).Length - 1);
+    Assert.Equal(3, output.Split(Menu).Length - 1);
+    Assert.Equal(2, output.Split(Prompt).Length - 1);
   }
 
   [Fact]
@@ -104,8 +101,8 @@ public class MathWurzelTests
   {
     var (output, exitCode) = Run("0", "1", "1", "1", "0", "1", "1", "x", "");
 
-    Assert.Equal(4, Count(output, "Die Wurzel aus 0 ist genau: 0"));
-    Assert.Equal(2, Count(output, Prompt));
+    Assert.Equal(4, output.Split("Die Wurzel aus 0 ist genau: 0").Length - 1);
+    Assert.Equal(2, output.Split(Prompt).Length - 1);
     Assert.Contains("Dieses Programm entstand durch Jan K. und PB.\n", output);
     Assert.Equal(0, exitCode);
   }
