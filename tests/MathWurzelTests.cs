@@ -64,18 +64,22 @@ public class MathWurzelTests
 
     Assert.Contains("01   1.00000           2.00000            1.50000       2.25000", output);
     Assert.Contains("1.41666           1.41177             2.00692", output);
-    Assert.Contains("Die Wurzel aus 2 ist etwa: 1", output);
+    Assert.Contains("Die Wurzel aus 2 ist etwa: 1.43750", output);
+    Assert.Contains("Die Wurzel aus 2 ist etwa: 1.41666", output);
   }
 
   [Fact]
   public void TakesOwnBoundsOnlyWhenTheyEncloseTheRoot()
   {
     var (output, _) = Run("10", "1", "3", "", "1", "2", "4", "5", "", "2", "2", "4", "x", "");
+    var (closeBounds, _) = Run("2", "1", "2", "1.4", "1.43", "x", "");
 
     Assert.Equal(2, output.Split(WrongInput).Length - 1);
     Assert.Equal(2, output.Split(Menu).Length - 1);
     Assert.Equal(3, output.Split("Wollen Sie diese Werte beibehalten?").Length - 1);
     Assert.Contains("01   2.00000           4.00000            3.00000       9.00000", output);
+    Assert.Contains("Die Wurzel aus 2 ist etwa: 1.41500", closeBounds);
+    Assert.Contains("Die Wurzel aus 2 ist etwa: 1.40000", closeBounds);
   }
 
   [Fact]

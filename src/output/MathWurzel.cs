@@ -297,7 +297,7 @@ internal sealed class _SmallBasicProgram
             }
             else
             {
-              Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + Microsoft.SmallBasic.Library.Math.Floor(m));
+              Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + m);
             }
           }
           else
@@ -356,7 +356,7 @@ internal sealed class _SmallBasicProgram
                 }
                 else
                 {
-                  Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + Microsoft.SmallBasic.Library.Math.Floor(m));
+                  Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + m);
                   break;
                 }
                 break;
@@ -442,7 +442,7 @@ internal sealed class _SmallBasicProgram
             }
             else
             {
-              Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + Microsoft.SmallBasic.Library.Math.Floor(s));
+              Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + s);
             }
           }
           else
@@ -467,7 +467,7 @@ internal sealed class _SmallBasicProgram
                 }
                 else
                 {
-                  Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + Microsoft.SmallBasic.Library.Math.Floor(s));
+                  Microsoft.SmallBasic.Library.TextWindow.WriteLine("Die Wurzel aus " + num1 + " ist etwa: " + s);
                   break;
                 }
                 break;
