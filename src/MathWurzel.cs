@@ -306,7 +306,6 @@ internal sealed class _SmallBasicProgram
             {
               if (Primitive.ConvertToBoolean((q > num1)))
               {
-                u = u;
                 o = m;
                 m = Microsoft.SmallBasic.Library.Math.Floor(((u + o) / 2) * 100000) / 100000 + 0.00001 - 0.00001;
                 q = Microsoft.SmallBasic.Library.Math.Floor(m * m * 100000) / 100000 + 0.00001 - 0.00001;
@@ -328,7 +327,6 @@ internal sealed class _SmallBasicProgram
               else
               {
                 u = m;
-                o = o;
                 m = Microsoft.SmallBasic.Library.Math.Floor(((u + o) / 2) * 100000) / 100000 + 0.00001 - 0.00001;
                 q = Microsoft.SmallBasic.Library.Math.Floor(m * m * 100000) / 100000 + 0.00001 - 0.00001;
                 z += 1;
